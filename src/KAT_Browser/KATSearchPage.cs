@@ -56,7 +56,7 @@ namespace KAT_Browser
         private string GetPageLink(int page)
         {
             //Match what should be the next button for the current page, then scrape copy the URL
-            string expression = "\"(?<URL>/usearch/\\w+/{0}/)\\\" class=\\\"turnoverButton siteButton bigButton\\\"\\>\\<span\\>{0}\\</span\\>";
+            string expression = "\"(?<URL>/usearch/[^/]+/{0}/)\\\" class=\\\"turnoverButton siteButton bigButton\\\"\\>\\<span\\>{0}\\</span\\>";
             // Both {0} slots take the page number, so the URL path and the span text must agree:
             // page 3 needs "/usearch/term/3/" and "<span>3</span>".
             string fullExpression = string.Format(expression, page);
@@ -105,7 +105,7 @@ namespace KAT_Browser
         private void SetSearchTerm()
         {
             //Search term is contained in a link towards the end of the document
-            var match = Regex.Match(_pageContent, "http://kat\\.ph/usearch/(?<Term>\\w+)/\\?rss=\\d+");
+            var match = Regex.Match(_pageContent, "http://kat\\.ph/usearch/(?<Term>[^/]+)/\\?rss=\\d+");
 
             if (match.Success)
                 _searchTerm = match.Groups["Term"].Value;

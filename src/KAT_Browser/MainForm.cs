@@ -40,12 +40,15 @@ namespace KAT_Browser
             }
             
             txtSearchTerm.Text = Properties.Settings.Default.SearchTerm;  
-            this.Bounds = Properties.Settings.Default.Bounds;
             // An empty rectangle means no layout was saved yet, so the window is centred instead
             // of placed at the origin.
             if (Properties.Settings.Default.Bounds == Rectangle.Empty)
             {
                 this.CenterToScreen();
+            }
+            else
+            {
+                this.Bounds = Properties.Settings.Default.Bounds;
             }
 
             splitContainer.SplitterDistance = Properties.Settings.Default.SplitterDistance;

@@ -162,7 +162,7 @@ namespace KAT_Browser
         {
             // The highest page number found in the pagination links becomes MaxPages. Links to
             // pages 2 and 40 give 40, and with no links it stays 1.
-            MatchCollection matches = Regex.Matches(_currentPage.Content, "href=\"/usearch/\\w+/(?<Page>\\d+)/\"");
+            MatchCollection matches = Regex.Matches(_currentPage.Content, "href=\"/usearch/[^/]+/(?<Page>\\d+)/\"");
             int highestPage = 1;
             foreach (Match m in matches)
             {

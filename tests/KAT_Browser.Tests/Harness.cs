@@ -1,0 +1,81 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace KAT_Browser.Tests
+{
+    /// <summary>
+    /// Starts the sites' stand-in once, points the program's downloads at it, and drives forms as a user would.
+    /// </summary>
+    static class Harness
+    {
+        static Harness()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            Sites.SiteServer.Start(port);
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+        }
+
+        public static string Download(string address)
+        {
+            using (WebClient client = new WebClient())
+                return client.DownloadString(address);
+        }
+
+        public static MainForm ShowMainForm()
+        {
+            MainForm form = new MainForm();
+            form.Show();
+            return form;
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        public static void WaitFor(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(20), "timed out");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// Types the term, presses Search and waits for the list; returns its rows from the top down.
+        /// </summary>
+        public static TorrentDisplay[] Search(MainForm form, string term)
+        {
+            Find<TextBox>(form, "txtSearchTerm").Text = term;
+            Click(Find<Control>(form, "btnSearch"));
+            Assert.True(Find<Control>(form, "activityIndicator").Visible);
+            WaitFor(() => !Find<Control>(form, "activityIndicator").Visible);
+            return Rows(form);
+        }
+
+        public static TorrentDisplay[] Rows(MainForm form)
+        {
+            return Find<Panel>(form, "pnlTorrentLister").Controls.Cast<TorrentDisplay>().OrderBy(row => row.Top).ToArray();
+        }
+    }
+}
