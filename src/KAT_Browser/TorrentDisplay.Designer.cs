@@ -30,6 +30,7 @@ namespace KAT_Browser
             this.lblName.Name = "lblName";
             this.lblName.Size = new System.Drawing.Size(560, 20);
             this.lblName.TabIndex = 0;
+            this.lblName.UseMnemonic = false;
             this.lblName.Click += new System.EventHandler(this.label_Click);
             this.lblName.MouseEnter += new System.EventHandler(this.display_MouseEnter);
             this.lblName.MouseLeave += new System.EventHandler(this.display_MouseLeave);

@@ -39,10 +39,14 @@ namespace Mono.WebKit
         public void FocusOut() { }
         public void Resize(int width, int height) { }
         public void Shutdown() { }
+        public void Reload() { }
+        public void Reload(ReloadOption option) { }
+        public void Stop() { }
 
         public event LoadStartedEventHandler LoadStarted;
         public event LoadCommitedEventHandler LoadCommited;
         public event LoadFinishedEventHandler LoadFinished;
+#pragma warning disable CS0067 // The control subscribes to these; a stand-in that draws nothing never raises them.
         public event AlertEventHandler Alert;
         public event ContextMenuEventHandler ContextMenuShown;
         public event CreateNewWindowEventHandler CreateNewWindow;
@@ -54,6 +58,7 @@ namespace Mono.WebKit
         public event EventHandler LoadStopped;
         public event NodeEventHandler KeyDown, KeyPress, KeyUp, MouseClick, MouseDoubleClick, MouseDown, MouseEnter, MouseLeave, MouseMove, MouseUp;
         public event NodeEventHandler Click, DoubleClick, MouseOver, OnBlur, OnFocus;
+#pragma warning restore CS0067
 
         // Not used by the control.
         public void ExecuteScript(string script) { throw new NotSupportedException(); }
@@ -67,9 +72,6 @@ namespace Mono.WebKit
         public void Go(int index) { throw new NotSupportedException(); }
         public void Go(int index, bool relative) { throw new NotSupportedException(); }
         public void Home() { throw new NotSupportedException(); }
-        public void Reload() { throw new NotSupportedException(); }
-        public void Reload(ReloadOption option) { throw new NotSupportedException(); }
-        public void Stop() { }
         public bool CanGoBack { get { return false; } }
         public bool CanGoForward { get { return false; } }
         public int HistoryCount { get { return 0; } }

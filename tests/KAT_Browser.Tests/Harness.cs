@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Net;
@@ -50,14 +51,50 @@ namespace KAT_Browser.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>
+        /// Answers the next dialog that the program shows, from inside its modal loop.
+        /// </summary>
+        public static void Answer(Action<Form> answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+                if (dialog == null)
+                    return;
+                timer.Dispose();
+                answer(dialog);
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Message boxes that WaitFor closed, with their text.
+        /// </summary>
+        public static readonly List<string> Messages = new List<string>();
+
+        /// <summary>
+        /// Pumps the message loop until done; a message box shown meanwhile is closed and its text kept in Messages.
+        /// </summary>
         public static void WaitFor(Func<bool> done)
         {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done())
+            using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50, Enabled = true })
             {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(20), "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
+                closer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToArray())
+                    {
+                        Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                        box.Close();
+                    }
+                };
+                Stopwatch watch = Stopwatch.StartNew();
+                while (!done())
+                {
+                    Assert.True(watch.Elapsed < TimeSpan.FromSeconds(20), "timed out");
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
             }
         }
 

@@ -47,6 +47,17 @@ namespace KAT_Browser.Tests
         }
 
         [Fact]
+        public void ATermThatMatchesNothingShowsNoResultsFound()
+        {
+            using (MainForm form = ShowMainForm())
+            {
+                Messages.Clear();
+                Search(form, "zebra");
+                Assert.Equal(new[] { "No Results found" }, Messages);
+            }
+        }
+
+        [Fact]
         public void AnEmptySearchBoxDisablesSearch()
         {
             using (MainForm form = ShowMainForm())

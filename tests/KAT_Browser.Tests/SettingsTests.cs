@@ -11,17 +11,20 @@ namespace KAT_Browser.Tests
         public void OkStoresTheFolderAndCancelLeavesIt()
         {
             string folder = Path.Combine(Path.GetTempPath(), "kat-settings");
-            using (SettingsForm settings = new SettingsForm())
+            using (MainForm form = ShowMainForm())
             {
-                settings.Show();
-                Find<TextBox>(settings, "txtTorrentDest").Text = folder;
-                Find<Button>(settings, "btnOK").PerformClick();
-            }
-            using (SettingsForm settings = new SettingsForm())
-            {
-                settings.Show();
-                Find<TextBox>(settings, "txtTorrentDest").Text = "elsewhere";
-                Find<Button>(settings, "btnCancel").PerformClick();
+                Answer(settings =>
+                {
+                    Find<TextBox>(settings, "txtTorrentDest").Text = folder;
+                    Find<Button>(settings, "btnOK").PerformClick();
+                });
+                Click(Find<Control>(form, "btnSettings"));
+                Answer(settings =>
+                {
+                    Find<TextBox>(settings, "txtTorrentDest").Text = "elsewhere";
+                    Find<Button>(settings, "btnCancel").PerformClick();
+                });
+                Click(Find<Control>(form, "btnSettings"));
             }
             Properties.Settings.Default.Reload();
             Assert.Equal(folder, Properties.Settings.Default.TorrentDest);
