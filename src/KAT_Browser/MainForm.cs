@@ -40,8 +40,8 @@ namespace KAT_Browser
             }
             
             txtSearchTerm.Text = Properties.Settings.Default.SearchTerm;  
-            // An empty rectangle means no layout was saved yet, so the window is centred instead
-            // of placed at the origin.
+            // An empty rectangle means no layout was saved yet, so the window is centred at its
+            // designed size instead of placed at the origin with no size.
             if (Properties.Settings.Default.Bounds == Rectangle.Empty)
             {
                 this.CenterToScreen();
