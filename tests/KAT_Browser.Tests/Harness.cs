@@ -48,7 +48,8 @@ namespace KAT_Browser.Tests
 
         public static void Click(Control control)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            using (CloseMessageBoxes())
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         /// <summary>
@@ -69,25 +70,31 @@ namespace KAT_Browser.Tests
         }
 
         /// <summary>
-        /// Message boxes that WaitFor closed, with their text.
+        /// Message boxes that Click and WaitFor closed, with their text.
         /// </summary>
         public static readonly List<string> Messages = new List<string>();
 
         /// <summary>
-        /// Pumps the message loop until done; a message box shown meanwhile is closed and its text kept in Messages.
+        /// Until disposed, a message box that the program shows is closed and its text kept in Messages.
         /// </summary>
+        private static IDisposable CloseMessageBoxes()
+        {
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50, Enabled = true };
+            closer.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                    box.Close();
+                }
+            };
+            return closer;
+        }
+
         public static void WaitFor(Func<bool> done)
         {
-            using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50, Enabled = true })
+            using (CloseMessageBoxes())
             {
-                closer.Tick += (sender, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToArray())
-                    {
-                        Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
-                        box.Close();
-                    }
-                };
                 Stopwatch watch = Stopwatch.StartNew();
                 while (!done())
                 {
