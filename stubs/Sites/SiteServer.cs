@@ -106,11 +106,9 @@ namespace Sites
         {
             string[] words = Words(query);
             StringBuilder html = new StringBuilder("<html><body>\n");
-            foreach (string[] video in _videos.OrderByDescending(v => Words(v[1]).Intersect(words).Count()).Where(v => Words(v[1]).Intersect(words).Any()))
-            {
-                string title = WebUtility.HtmlEncode(video[1]);
-                html.AppendFormat("<div><a href=\"/watch?v={0}\" title=\"{1}\">{1}</a></div>\n", video[0], title);
-            }
+            var listed = _videos.Select(v => new { Id = v[0], Title = v[1], Shared = Words(v[1]).Intersect(words).Count() });
+            foreach (var video in listed.Where(v => v.Shared > 0).OrderByDescending(v => v.Shared))
+                html.AppendFormat("<div><a href=\"/watch?v={0}\" title=\"{1}\">{1}</a></div>\n", video.Id, WebUtility.HtmlEncode(video.Title));
             return Encoding.UTF8.GetBytes(html.Append("</body></html>\n").ToString());
         }
 
