@@ -1,5 +1,3 @@
-using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 using Xunit;
 using static KAT_Browser.Tests.Harness;
@@ -24,12 +22,13 @@ namespace KAT_Browser.Tests
         [Fact]
         public void ANameThatNoVideoMatchesFailsNamingIt()
         {
-            Exception error = null;
-            PreviewRetriever retriever = new PreviewRetriever();
-            retriever.RunWorkerCompleted += (sender, e) => error = e.Error;
-            retriever.RunWorkerAsync("Ukulele Basics DVD");
-            WaitFor(() => !retriever.IsBusy && error != null);
-            Assert.Contains("Ukulele Basics DVD", error.Message);
+            using (MainForm form = ShowMainForm())
+            {
+                Messages.Clear();
+                Click(Search(form, "ukulele")[0].Controls["lblName"]);
+                WaitFor(() => Messages.Count > 0);
+                Assert.Contains("Ukulele Basics DVD", Messages[0]);
+            }
         }
     }
 }
