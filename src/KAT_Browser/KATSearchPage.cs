@@ -47,6 +47,7 @@ namespace KAT_Browser
             // found, the previous page's term stays, or null on the first load.
             SetSearchTerm();
 
+            // On the last page this is empty, as no button leads further.
             NextPageLink = GetPageLink(PageNumber + 1);
             // On page 1 this asks for page 0, which has no button, so the base search URL is
             // returned.
@@ -69,6 +70,10 @@ namespace KAT_Browser
             if (maybe.Success)
             {
                 return "http://kat.ph" + maybe.Groups["URL"].Value;
+            }
+            else if (page > PageNumber)
+            {
+                return string.Empty;
             }
             else
             {

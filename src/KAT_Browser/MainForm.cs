@@ -111,7 +111,12 @@ namespace KAT_Browser
             }
             // Layout is suspended so the docked rows are arranged once, not after each add.
             pnlTorrentLister.SuspendLayout();
+            // The rows replaced here are disposed, which frees their handles.
+            Control[] oldDisplays = new Control[pnlTorrentLister.Controls.Count];
+            pnlTorrentLister.Controls.CopyTo(oldDisplays, 0);
             pnlTorrentLister.Controls.Clear();
+            foreach (Control oldDisplay in oldDisplays)
+                oldDisplay.Dispose();
             pnlTorrentLister.Controls.AddRange(displays.ToArray());
             pnlTorrentLister.ResumeLayout();
             string page = _pageManager.Current.PageNumber.ToString();
@@ -129,7 +134,8 @@ namespace KAT_Browser
         }
         private void txtSearchTerm_TextChanged(object sender, EventArgs e)
         {
-            btnSearch.Enabled = txtSearchTerm.TextLength > 0;
+            // As with Enter, a visible activity indicator means a search is running, so Search stays off.
+            btnSearch.Enabled = txtSearchTerm.TextLength > 0 && !activityIndicator.Visible;
         }
         protected override void OnKeyDown(KeyEventArgs e)
         {

@@ -62,6 +62,7 @@ namespace KAT_Browser
             {
                 _currentPage.LoadPage(e.Result.ToString());
                 SetMaxPages();
+                ResetNearPages();
 
                 string searchQuery;
                 // After a fresh search, neighbour addresses are built from the term and page
@@ -175,8 +176,8 @@ namespace KAT_Browser
 
         public void SetCurrentPage(string searchTerm, int pageNum)
         {
-            // Only spaces are escaped. Other characters go into the path as typed.
-            searchTerm = searchTerm.Replace(" ", "%20");
+            // The term is escaped whole, so a slash, hash, question mark or percent stays in it.
+            searchTerm = Uri.EscapeDataString(searchTerm);
             string search = string.Format(_SEARCH_FORMAT, searchTerm, pageNum);
             _currentDownloader.RunWorkerAsync(search);
         }
@@ -195,17 +196,37 @@ namespace KAT_Browser
 
         private void UpdateNearPages()
         {
-            // The flag is cleared before the fetch, so the button stays disabled until the new
-            // neighbour arrives. A fetch still running is left alone, and no new one starts.
-            if (_currentPage.NextPageLink.Length > 0 && !_nextDownloader.IsBusy)
+            // The flags are cleared before the fetch, so the buttons stay disabled until the new
+            // neighbours arrive.
+            ResetNearPages();
+            if (_currentPage.NextPageLink.Length > 0)
             {
-                HasNext = false;
                 _nextDownloader.RunWorkerAsync(_currentPage.NextPageLink);
             }
-            if (_currentPage.PreviousPageLink.Length > 0 && !_previousDownloader.IsBusy)
+            if (_currentPage.PreviousPageLink.Length > 0)
             {
-                HasPrevious = false;
                 _previousDownloader.RunWorkerAsync(_currentPage.PreviousPageLink);
+            }
+        }
+        /// <summary>
+        /// Clears both flags for a new current page. A neighbour fetch still running was for the
+        /// page before, so its worker is left to finish unheard and a new one takes its place.
+        /// </summary>
+        private void ResetNearPages()
+        {
+            HasNext = false;
+            HasPrevious = false;
+            if (_nextDownloader.IsBusy)
+            {
+                _nextDownloader.RunWorkerCompleted -= _nextDownloader_RunWorkerCompleted;
+                _nextDownloader = new WebPageDownloader();
+                _nextDownloader.RunWorkerCompleted += _nextDownloader_RunWorkerCompleted;
+            }
+            if (_previousDownloader.IsBusy)
+            {
+                _previousDownloader.RunWorkerCompleted -= _previousDownloader_RunWorkerCompleted;
+                _previousDownloader = new WebPageDownloader();
+                _previousDownloader.RunWorkerCompleted += _previousDownloader_RunWorkerCompleted;
             }
         }
 

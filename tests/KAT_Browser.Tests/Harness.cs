@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
 using System.Net;
@@ -25,7 +26,37 @@ namespace KAT_Browser.Tests
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
             Sites.SiteServer.Start(port);
-            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+            WebRequest.DefaultWebProxy = new HoldingProxy("http://127.0.0.1:" + port);
+        }
+
+        private static string _held;
+        private static readonly ManualResetEvent _released = new ManualResetEvent(true);
+
+        /// <summary>
+        /// Until disposed, a request for the path waits on the worker that made it.
+        /// </summary>
+        public static IDisposable Hold(string path)
+        {
+            _held = path;
+            _released.Reset();
+            Component hold = new Component();
+            hold.Disposed += (sender, e) => { _held = null; _released.Set(); };
+            return hold;
+        }
+
+        /// <summary>
+        /// Sends every request to the sites' stand-in, keeping one for the held path waiting first.
+        /// </summary>
+        private class HoldingProxy : WebProxy, IWebProxy
+        {
+            public HoldingProxy(string address) : base(address) { }
+
+            public new Uri GetProxy(Uri destination)
+            {
+                if (destination.AbsolutePath == _held)
+                    _released.WaitOne();
+                return base.GetProxy(destination);
+            }
         }
 
         public static string Download(string address)

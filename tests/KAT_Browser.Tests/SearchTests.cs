@@ -33,6 +33,50 @@ namespace KAT_Browser.Tests
         }
 
         [Fact]
+        public void SteppingOnWhileThePreviousPageLoadsStillStepsBackOnePage()
+        {
+            using (MainForm form = ShowMainForm())
+            {
+                Search(form, "dvd");
+                Control next = Find<Control>(form, "btnNext"), previous = Find<Control>(form, "btnPrevious");
+                WaitFor(() => next.Enabled);
+                using (Hold("/usearch/dvd/1/"))
+                {
+                    Click(next);
+                    WaitFor(() => next.Enabled);
+                    Click(next);
+                    Assert.Equal("KAT Browser - Page 3", form.Text);
+                }
+                WaitFor(() => previous.Enabled);
+                Click(previous);
+                Assert.Equal("KAT Browser - Page 2", form.Text);
+            }
+        }
+
+        [Fact]
+        public void ANewSearchDropsTheLastSearchsNeighbourPages()
+        {
+            using (MainForm form = ShowMainForm())
+            {
+                Control next = Find<Control>(form, "btnNext");
+                Search(form, "dvd");
+                WaitFor(() => next.Enabled);
+                Search(form, "ukulele");
+                Assert.False(next.Enabled);
+
+                // The new search finishes while the last one's next page is still loading.
+                using (Hold("/usearch/dvd/2/"))
+                {
+                    Search(form, "dvd");
+                    Search(form, "dvd rip");
+                }
+                WaitFor(() => next.Enabled);
+                Click(next);
+                Assert.Single(Rows(form));
+            }
+        }
+
+        [Fact]
         public void ATwoWordTermPagesToo()
         {
             using (MainForm form = ShowMainForm())
@@ -58,12 +102,20 @@ namespace KAT_Browser.Tests
         }
 
         [Fact]
-        public void AnEmptySearchBoxDisablesSearch()
+        public void AnEmptySearchBoxOrARunningSearchDisablesSearch()
         {
             using (MainForm form = ShowMainForm())
             {
-                Find<TextBox>(form, "txtSearchTerm").Text = string.Empty;
-                Assert.False(Find<Control>(form, "btnSearch").Enabled);
+                TextBox box = Find<TextBox>(form, "txtSearchTerm");
+                Control search = Find<Control>(form, "btnSearch");
+                box.Text = string.Empty;
+                Assert.False(search.Enabled);
+
+                box.Text = "dvd";
+                Click(search);
+                box.Text = "dvd rip";
+                Assert.False(search.Enabled);
+                WaitFor(() => search.Enabled);
             }
         }
     }

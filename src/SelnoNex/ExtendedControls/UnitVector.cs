@@ -21,15 +21,14 @@ namespace SelnoNex.ExtendedControls
         {
             _startPoint = startPoint;
 
-            // Converts degrees to radians; the clamp below then keeps the angle within 0 to 2π, so
-            // -90° is treated like 0° and 450° like 360°.
+            // Converts degrees to radians; the wrap below then keeps the angle within 0 to 2π, so
+            // -90° is treated like 270° and 450° like 90°.
             double angleInRadians = (Math.PI * angleInDegrees) / 180;
 
             // Normalize angle
-            if (angleInRadians > 2 * Math.PI)
-                angleInRadians = 2 * Math.PI;
+            angleInRadians %= 2 * Math.PI;
             if (angleInRadians < 0)
-                angleInRadians = 0;
+                angleInRadians += 2 * Math.PI;
 
             _rise = _run = length;
 
