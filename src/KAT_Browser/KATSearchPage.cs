@@ -56,15 +56,15 @@ namespace KAT_Browser
 
         private string GetPageLink(int page)
         {
-            //Match what should be the next button for the current page, then scrape copy the URL
+            //Match the nav bar button for the given page, then copy its URL
             string expression = "\"(?<URL>/usearch/[^/]+/{0}/)\\\" class=\\\"turnoverButton siteButton bigButton\\\"\\>\\<span\\>{0}\\</span\\>";
             // Both {0} slots take the page number, so the URL path and the span text must agree:
             // page 3 needs "/usearch/term/3/" and "<span>3</span>".
             string fullExpression = string.Format(expression, page);
 
-            Regex next = new Regex(fullExpression, RegexOptions.IgnoreCase | RegexOptions.ExplicitCapture);
+            Regex pageButton = new Regex(fullExpression, RegexOptions.IgnoreCase | RegexOptions.ExplicitCapture);
 
-            Match maybe = next.Match(_pageContent);
+            Match maybe = pageButton.Match(_pageContent);
 
             //No Match? We're probably at page 1, and there is no "go back" button. Return the base URL.
             if (maybe.Success)
@@ -77,8 +77,7 @@ namespace KAT_Browser
             }
             else
             {
-                expression = "http://kat.ph/usearch/{0}/";
-                return string.Format(expression, _searchTerm);
+                return string.Format("http://kat.ph/usearch/{0}/", _searchTerm);
             }
         }
 
