@@ -30,12 +30,10 @@ namespace SelnoNex.ExtendedControls
             if (angleInRadians < 0)
                 angleInRadians += 2 * Math.PI;
 
-            _rise = _run = length;
-
             // Screen Y grows downward, so positive angles turn clockwise. Length 10 at 90° gives
             // rise 10, run about 0: the end point is 10 pixels below the start.
-            _rise = (Math.Sin(angleInRadians) * _rise);
-            _run = (Math.Cos(angleInRadians) * _run);
+            _rise = Math.Sin(angleInRadians) * length;
+            _run = Math.Cos(angleInRadians) * length;
         }
 
         /// <summary>
