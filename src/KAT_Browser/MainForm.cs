@@ -101,7 +101,7 @@ namespace KAT_Browser
                 }
                 else
                 {
-                    display.BackColor = Color.FromArgb(255, 255, 255);
+                    display.BackColor = Color.White;
                 }
                 // Hover restores this colour on leave, so it has to match the stripe set above.
                 display.MouseLeaveColor = display.BackColor;

@@ -17,7 +17,7 @@ namespace KAT_Browser.Tests
                 Assert.Equal(10, rows.Length);
                 Assert.Equal("Old Harbour Lights DVDRip XviD", rows[0].Torrent.Name);
                 Assert.Equal(Color.FromArgb(244, 241, 231), rows[0].BackColor);
-                Assert.Equal(Color.FromArgb(255, 255, 255), rows[1].BackColor);
+                Assert.Equal(Color.White, rows[1].BackColor);
 
                 Control next = Find<Control>(form, "btnNext"), previous = Find<Control>(form, "btnPrevious");
                 WaitFor(() => next.Enabled);
